@@ -27,14 +27,15 @@ static class Program
 		while (!Engine.HasQuit && (line = Console.ReadLine()) != null)
 		{
 			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			GameObject target = words.Length == 2 ? GameObject.Find(words[0]) : null;
 			float seconds;
 			if (words.Length == 2 && words[0] == "wait" && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
 			{
 				for (int frame = 0; frame < Math.Round(seconds / _Frame); frame++)
 					Engine.Frame(_Frame);
 			}
-			else if (words.Length == 2 && GameObject.Find(words[0]) != null)
-				GameObject.Find(words[0]).SendMessage(words[1]);
+			else if (target != null)
+				target.SendMessage(words[1]);
 			else if (words.Length > 0)
 				Console.WriteLine("unknown command: " + line);
 			Tell();
