@@ -41,8 +41,6 @@ public class ComboCounter : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		bool Scaled = true;
-		
 		// update text to describe combo mulitplier
 		if(_ComboMultiplier ==1){
 			_MultiplierLabel = string.Empty;
@@ -64,8 +62,8 @@ public class ComboCounter : MonoBehaviour {
 		// reset combo counter size
 		_ScaledTimer += Time.deltaTime;
 		
-		// Scaled is always true, so this only resets after AddCombo. The 0.2 s is scaled time.
-		if(_Scaledup == Scaled & _ScaledTimer >0.20f){
+		// Only resets after AddCombo. The 0.2 s is scaled time.
+		if(_Scaledup & _ScaledTimer >0.20f){
 			gameObject.transform.localScale = new Vector3(1,1,1);
 			
 			_Scaledup = false;
