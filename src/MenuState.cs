@@ -46,7 +46,7 @@ public class MenuState : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// Tracks Normal Mode by default. Line 517 overrides this when Garden is chosen.
+		// Tracks Normal Mode by default. The Garden branch below overrides this when Garden is chosen.
 		_Loading.value = Application.GetStreamProgressForLevel("Normal Mode");
 		
 		_MenuTimer += Time.deltaTime;
